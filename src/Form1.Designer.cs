@@ -2261,6 +2261,7 @@ namespace printer_test
 
             enableToolStripMenuItem.Enabled = false;
             disableToolStripMenuItem.Enabled = true;
+            printer_fun.Automatic_Status_Back_EnableDisable(255);
             printer_fun.Print_and_Feed_Forward(1);
         }
 
@@ -2274,6 +2275,7 @@ namespace printer_test
             disableToolStripMenuItem.Enabled = false;
             enableToolStripMenuItem.Enabled = true;
             automaticStatusBack_string = "";
+            printer_fun.Automatic_Status_Back_EnableDisable(0);
         }
 
         private void automaticStatusBack(object s, stringeventargs e)
@@ -2498,6 +2500,7 @@ namespace printer_test
                 {
                     PrinterController.Device_reg_current.Device.Open();
                     printer_fun.Init_local_usbport();
+                    PrinterController.Usb_or_serial = true;
                 }
             }
             else

@@ -543,14 +543,14 @@ namespace printer_test
 			{
 			   if (device_reg_current != null)
 			   {                     
-                       write.Write(new byte[] { (byte)0x1b,(byte)0x74, Convert.ToByte(x) },0,3, 1000, out bytesWritten);
+                       write.Write(new byte[] { (byte)0x1b,(byte)0x47, Convert.ToByte(x) },0,3, 1000, out bytesWritten);
 			    } 
 			}
 			else
 			{
 			   if (serialPort1.IsOpen)	
 				{
-					serialPort1.Write(new byte[] {(byte)0x1b,(byte)0x74,Convert.ToByte(x)},0,3);
+					serialPort1.Write(new byte[] {(byte)0x1b,(byte)0x47,Convert.ToByte(x)},0,3);
 			    }
 			}
 		}
