@@ -72,6 +72,12 @@ namespace printer_test
 
         public void tomovedata(object sender, EventArgs e)
         {
+            // Form1 calls both from the reply thread; the window changes on its own thread.
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new EventHandler(tomovedata), sender, e);
+                return;
+            }
             string[] status = {
                 PrinterSettings.Status1, PrinterSettings.Status2, PrinterSettings.Status3, PrinterSettings.Status4,
                 PrinterSettings.Status5, PrinterSettings.Status6, PrinterSettings.Status7, PrinterSettings.Status8,
@@ -86,6 +92,11 @@ namespace printer_test
 
         public void toenddata(object sender, EventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new EventHandler(toenddata), sender, e);
+                return;
+            }
             this.Hide();
         }
     }

@@ -145,7 +145,7 @@ namespace printer_test.Tests
             Stopwatch watch = Stopwatch.StartNew();
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !(f is Form1));
                 if (form == null && watch.ElapsedMilliseconds < 10000)
                     return;
                 timer.Dispose();
