@@ -9,8 +9,6 @@ namespace printer_test
     /// </summary>
     public class Form9 : Form
     {
-        private System.ComponentModel.IContainer components = null;
-
         public Form9() : this("Extension memory is being initialized...", "Extension Memory Initialize")
         {
         }
@@ -22,20 +20,10 @@ namespace printer_test
             this.Text = title;
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
-            this.components = new System.ComponentModel.Container();
             this.label1 = new System.Windows.Forms.Label();
-            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.timer1 = new System.Windows.Forms.Timer();
             this.SuspendLayout();
             // 
             // label1
