@@ -13,6 +13,13 @@ namespace printer_test.Tests
 
             Assert.Equal("Paper near end: No\r\nPaper end: Yes", StatusShown("paperSensorStatusToolStripMenuItem", "1d 72 01", 0x04));
             Assert.Equal("Paper in the presenter: Yes", StatusShown("presenterStatusToolStripMenuItem", "1d 72 03", 0x01));
+
+            Ui.Run(() =>
+            {
+                Ui.Answer<System.Windows.Forms.Form>(f => Ui.Press(f, "Yes"));
+                Ui.Click(form, "usbPortToolStripMenuItem");
+            });
+            Assert.Null(PrinterController.Device_reg_current);
         }
 
         [Fact]
