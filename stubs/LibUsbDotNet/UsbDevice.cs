@@ -1,7 +1,6 @@
 // Replacement for LibUsbDotNet (the package registry here does not serve it), written from what
 // printer_test calls: one device per usblp node, opened for reading and writing.
 using System.Collections.Generic;
-using System.Threading;
 using LibUsbDotNet.Info;
 using LibUsbDotNet.Main;
 
