@@ -15,7 +15,7 @@ namespace printer_test
         private static readonly string[] captions = {
             "Printer", "Drawer kick-out pin", "Cover", "Feed button",
             "Mechanical error", "Autocutter error", "Unrecoverable error", "Auto-recoverable error",
-            "Paper near end", "Paper end", "Paper sensor bit 6",
+            "Paper (near-end sensor)", "Paper (end sensor)", "Paper sensor bit 6",
             "Presenter paper", "Presenter bit 2", "Presenter bit 5" };
 
         private Label[] values = new Label[captions.Length];
