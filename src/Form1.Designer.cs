@@ -1329,10 +1329,13 @@ namespace printer_test
                         MemoryStream image_file = new MemoryStream();
                         picimg3.Save(image_file, System.Drawing.Imaging.ImageFormat.Png);
                         Bitmap newimage = new Bitmap(picimg3, pictureBox1.Width, pictureBox1.Height);
+                        if (pictureBox1.Image != null)
+                            pictureBox1.Image.Dispose();
                         pictureBox1.Image = newimage;
                         printer_fun.Downloaded_Bit_Image_Registration(picimg3);
+                        picimg3.Dispose();
                     }
-                    catch (ApplicationException ex)
+                    catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
@@ -1393,7 +1396,7 @@ namespace printer_test
                                 }
                         }
                     }
-                    catch (ApplicationException ex)
+                    catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
@@ -1964,7 +1967,7 @@ namespace printer_test
                         byte[] buf_write = new byte[richTextBox1.Text.Length];
                         for (int i = 0; i < richTextBox1.Text.Length; i++)
                         {
-                            buf_write[i] = Convert.ToByte(richTextBox1.Text[i]);
+                            buf_write[i] = Convert.ToByte(richTextBox1.Text[i] > 255 ? '?' : richTextBox1.Text[i]);
                         }
 
                         PrinterController.write.Write(buf_write, 0, buf_write.Length, 1000, out count);
@@ -2288,7 +2291,7 @@ namespace printer_test
                 automaticStatusBack_string = "";
             }
 
-            else
+            else if (buffer.Length >= 4)
             {
                 automaticStatusBack_string = "";
             }

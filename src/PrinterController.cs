@@ -44,8 +44,12 @@ namespace printer_test
 		public void do_transmission(string receive)
 		{
 			// Throws if no handler has subscribed, because w is still null. Both receive paths
-			// catch that exception.
-			w(this, (new stringeventargs(receive)));
+			// catch that exception. The handlers are the subscribing window's, and run on its thread.
+			System.ComponentModel.ISynchronizeInvoke window = w.Target as System.ComponentModel.ISynchronizeInvoke;
+			if (window != null && window.InvokeRequired)
+				window.BeginInvoke(w, new object[] { this, new stringeventargs(receive) });
+			else
+				w(this, (new stringeventargs(receive)));
 		}
 		
 		public static bool Usb_or_serial
@@ -814,14 +818,10 @@ namespace printer_test
             new  float[]{0.0f, 0.0f, 0.0f, 0.0f,   1.0f}};
 
             System.Drawing.Font Text_Font;
-            // When the index runs past the system font list it is shifted into the private font
-            // list. This changes the static fontindex itself, so the shift builds up over repeated
-            // calls until the index falls back within range.
+            // An index past the system font list selects from the private font list.
             if (fontindex > fontFamilies.Length - 1)
             {
-                fontindex -= (fontFamilies.Length - 1);
-                
-                    Text_Font = new System.Drawing.Font(privatefontFamilies[fontindex - 1].Name, 8, System.Drawing.GraphicsUnit.Point);
+                    Text_Font = new System.Drawing.Font(privatefontFamilies[fontindex - fontFamilies.Length].Name, 8, System.Drawing.GraphicsUnit.Point);
                 
             }
             else
@@ -844,12 +844,15 @@ namespace printer_test
             Bitmap bmp1 = new Bitmap(Current_Bitmap.Width, Current_Bitmap.Height);//size set
             Graphics g = Graphics.FromImage(bmp1);
 
-            g.DrawString(character, Text_Font, new SolidBrush(System.Drawing.Color.Black), 0, 0);//draw string
+            g.DrawString(character, Text_Font, Brushes.Black, 0, 0);//draw string
 
             g.DrawImage(Current_Bitmap, new Rectangle(0, 0, bmp1.Width, bmp1.Height), 0, 0, Current_Bitmap.Width, Current_Bitmap.Height, System.Drawing.GraphicsUnit.Pixel, imgAttr);
 
 
             g.Dispose();
+            Current_Bitmap.Dispose();
+            imgAttr.Dispose();
+            Text_Font.Dispose();
 
             int argb = Color.FromArgb(0, 0, 0).ToArgb();
 
@@ -887,6 +890,7 @@ namespace printer_test
                     }
                 }
             }
+            bmp1.Dispose();
 
             ArrayList temp = new ArrayList();
 
@@ -1494,6 +1498,7 @@ namespace printer_test
             g.DrawImage(img, new Rectangle(0, 0, img2.Width, img2.Height), 0, 0, img.Width, img.Height,GraphicsUnit.Pixel , imgAttr); 
               
             g.Dispose();
+            imgAttr.Dispose();
             
             int argb = Color.FromArgb(0, 0, 0).ToArgb();
             
@@ -1534,6 +1539,7 @@ namespace printer_test
             n_pict[n_data.Length + 1] = Convert.ToByte(img2.Width % 256);
             n_pict[n_data.Length + 3] = Convert.ToByte(((d_height * 8) % 256));
             n_pict[n_data.Length + 4] = Convert.ToByte(0);
+            img2.Dispose();
             return n_pict;
 
         }
@@ -2437,9 +2443,8 @@ namespace printer_test
 				    code = new Byte[bar_code.Length];
 				    for(int   i=0;   i<bar_code.Length;i++)
 					{
-						// Each barcode character must be U+00FF or lower, or Convert.ToByte
-						// throws.
-						code[i]=Convert.ToByte(bar_code[i]);
+						// A character above U+00FF is sent as '?'.
+						code[i]=Convert.ToByte(bar_code[i] > 255 ? '?' : bar_code[i]);
 					}
                     write.Write(new byte[] { (byte)0x1d,(byte)0x6b, Convert.ToByte(x) },0,3, 1000, out bytesWritten);
                     write.Write(code, 0, code.Length, 1000, out bytesWritten);
@@ -2454,7 +2459,7 @@ namespace printer_test
 					code = new Byte[bar_code.Length];
 				    for(int   i=0;   i<bar_code.Length;i++)
 					{
-						code[i]=Convert.ToByte(bar_code[i]);
+						code[i]=Convert.ToByte(bar_code[i] > 255 ? '?' : bar_code[i]);
 					}
                     serialPort1.Write(new byte[] { (byte)0x1d, (byte)0x6b, Convert.ToByte(x) },0,3);
                     serialPort1.Write(code, 0, code.Length);

@@ -76,6 +76,7 @@ namespace printer_test.Tests
             Assert.Equal("", Barcode(""));
             Assert.Equal("1d6864" + "1d7702" + "1d4802" + "1d6b02" + Line.Hex(Encoding.ASCII.GetBytes("4901234567894")) + "00",
                 Barcode("4901234567894"));
+            Assert.EndsWith("1d6b02" + "31323f" + "00", Barcode("12\u20ac"));
         }
 
         private string Barcode(string data)
@@ -114,6 +115,12 @@ namespace printer_test.Tests
             Assert.Equal("No pa", Ui.Find(status, "status10").Text);
             Assert.Equal("Yes pa", Ui.Find(status, "status9").Text);
 
+            line.Send(0x10, 0x00, 0x00, 0x00);
+            Assert.True(Ui.Until(() => !status.Visible));
+            line.Send(0x10, 0x00);
+            System.Threading.Thread.Sleep(300);
+            line.Send(0x04, 0x00);
+            Assert.True(Ui.Until(() => status.Visible));
             line.Send(0x10, 0x00, 0x00, 0x00);
             Assert.True(Ui.Until(() => !status.Visible));
 

@@ -38,6 +38,24 @@ namespace printer_test.Tests
             });
         }
 
+        /// <summary>Picks a file that is no image: the job shows an error instead of failing.</summary>
+        private void PickNoImage(string item)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "no-image.png");
+            File.WriteAllText(file, "no image");
+            string shown = null;
+            Ui.Run(() =>
+            {
+                Ui.Answer<Form>(f =>
+                {
+                    Ui.OpenFile(f, file);
+                    Ui.Answer<Form>(m => { shown = m.Text; Ui.Press(m, "OK"); });
+                });
+                Ui.Click(form, item);
+            });
+            Assert.Equal("Error", shown);
+        }
+
         [Fact]
         public void Downloaded_bit_image_is_registered_then_printed_in_four_modes()
         {
@@ -46,6 +64,7 @@ namespace printer_test.Tests
             Ui.Run(() => Ui.Click(form, modes[0]));
             Assert.True(line.Quiet());
 
+            PickNoImage("downloadedBitImageRegistrationToolStripMenuItem");
             Pick("downloadedBitImageRegistrationToolStripMenuItem", Image(4));
             Assert.True(line.Got("12 49 00 1d 2a 01 01" + half));
             Assert.NotNull(Ui.Get<PictureBox>(form, "pictureBox1").Image);
@@ -57,6 +76,7 @@ namespace printer_test.Tests
         [Fact]
         public void NV_bit_images_fill_box_one_then_two_then_shift()
         {
+            PickNoImage("nVBitImageDefineToolStripMenuItem");
             Pick("nVBitImageDefineToolStripMenuItem", Image(4));
             Assert.True(line.Got("1c 71 01 01 00 01 00" + half));
             Assert.NotNull(Ui.Get<PictureBox>(form, "pictureBox2").Image);

@@ -15,7 +15,11 @@ namespace printer_test.Tests
 
         protected JobTest()
         {
-            Ui.Run(() => form = new Form1());
+            Ui.Run(() =>
+            {
+                form = new Form1();
+                form.Show();
+            });
             line = new Line();
         }
 

@@ -105,6 +105,8 @@ namespace printer_test.Tests
             Assert.True(line.Quiet());
             Ui.Run(() => Ui.Get<RichTextBox>(form, "richTextBox1").Text = "Hi");
             Assert.True(Sends("48 69 1b 64 01", "printToolStripMenuItem1"));
+            Ui.Run(() => Ui.Get<RichTextBox>(form, "richTextBox1").Text = "\u20ac");
+            Assert.True(Sends("3f 1b 64 01", "printToolStripMenuItem1"));
         }
 
         [Fact]

@@ -73,7 +73,7 @@ namespace printer_test.Tests
             {
                 Ui.Answer<Form4>(f =>
                 {
-                    shown = Ui.Find(f, "label1").Text;
+                    shown = f.InvokeRequired ? "shown from another thread" : Ui.Find(f, "label1").Text;
                     Ui.Ok(f);
                 });
                 Ui.Click(form, item);
