@@ -2238,12 +2238,12 @@ namespace printer_test
 
         public event EventHandler evtdo_end;
 
-        public void dosomeway()
+        public void do_refresh()
         {
             evtdo_refresh(this, EventArgs.Empty);
         }
 
-        public void stopdosomeway()
+        public void do_end()
         {
             evtdo_end(this, EventArgs.Empty);
         }
@@ -2380,9 +2380,9 @@ namespace printer_test
             { PrinterSettings.Status14 = "No"; }
 
             if ((Convert.ToInt16(x[0])) == 16 && (Convert.ToInt16(x[1])) == 0 && (Convert.ToInt16(x[2])) == 0 && (Convert.ToInt16(x[3])) == 0)
-            { stopdosomeway(); }
+            { do_end(); }
             else
-            { dosomeway(); }
+            { do_refresh(); }
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
