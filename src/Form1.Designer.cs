@@ -2540,7 +2540,7 @@ namespace printer_test
                     {
                         printer_fun.Barcode_Height_Set(PrinterSettings.Barcode_Height);
                         printer_fun.Barcode_Horizontal_Size_Set(PrinterSettings.Barcode_Horizontal);
-                        printer_fun.HRI_Character_Print_Position_Selection(PrinterSettings.Barcode_Positiion);
+                        printer_fun.HRI_Character_Print_Position_Selection(PrinterSettings.Barcode_Position);
                         printer_fun.Barcode_Print(PrinterSettings.Barcode_System, frm14.textBox1.Text);
                     }
                 }

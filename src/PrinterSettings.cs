@@ -17,7 +17,7 @@ namespace printer_test
 
 		public static int Barcode_Horizontal { get; set; }
 
-		public static int Barcode_Positiion { get; set; }
+		public static int Barcode_Position { get; set; }
 
 		public static int Barcode_System { get; set; }
 
