@@ -28,28 +28,29 @@ namespace printer_test
 		public static int fontindex;
 		private int bytesWritten;
 		
-		private string_hander w;
+		private string_hander receivechar_handlers;
 		public delegate void string_hander(object s, stringeventargs e);
 		public event string_hander evt_receivechar
 		{
 			add
 			{
-				this.w += value;
+				this.receivechar_handlers += value;
 			}
 			remove
 			{
-				this.w -= value;
+				this.receivechar_handlers -= value;
 			}
 		}
 		public void do_transmission(string receive)
 		{
-			// Throws if no handler has subscribed, because w is still null. Both receive paths
-			// catch that exception. The handlers are the subscribing window's, and run on its thread.
-			System.ComponentModel.ISynchronizeInvoke window = w.Target as System.ComponentModel.ISynchronizeInvoke;
+			// Throws if no handler has subscribed, because receivechar_handlers is still null. Both
+			// receive paths catch that exception. The handlers are the subscribing window's, and run
+			// on its thread.
+			System.ComponentModel.ISynchronizeInvoke window = receivechar_handlers.Target as System.ComponentModel.ISynchronizeInvoke;
 			if (window != null && window.InvokeRequired)
-				window.BeginInvoke(w, new object[] { this, new stringeventargs(receive) });
+				window.BeginInvoke(receivechar_handlers, new object[] { this, new stringeventargs(receive) });
 			else
-				w(this, (new stringeventargs(receive)));
+				receivechar_handlers(this, (new stringeventargs(receive)));
 		}
 		
 		public static bool Usb_or_serial
@@ -156,14 +157,13 @@ namespace printer_test
 		{
 			try
 			{				
-				string charcount ="";
+				string receive ="";
 				// Bytes are decoded with the system default code page. Empty reads are not
 				// forwarded.
-				charcount = Encoding.Default.GetString(e.Buffer, 0, e.Count);
-				char [] data_in = charcount.ToCharArray() ;
-				if (charcount!="")
+				receive = Encoding.Default.GetString(e.Buffer, 0, e.Count);
+				if (receive!="")
 				{
-					do_transmission(charcount);
+					do_transmission(receive);
 				}
 			}
 			catch{ }
@@ -175,12 +175,11 @@ namespace printer_test
 		{
 			try
 			{
-				string num = null;
+				string receive = null;
 				// ReadExisting returns whatever bytes the port has buffered. A single reply may
 				// therefore arrive split across several events.
-				num = serialPort1.ReadExisting();
-				char [] data_in = num.ToCharArray() ;
-				do_transmission(num);
+				receive = serialPort1.ReadExisting();
+				do_transmission(receive);
 			}
 			catch{ }
 		}
