@@ -868,23 +868,23 @@ namespace printer_test
                 // bytes per column and 36 bytes in total.
                 new_data_length = w_index * d_height;
                 int h_pixel_count = 0;
-                int coverter_data = 0;
+                int converter_data = 0;
                 for (int h_index = 0; h_index < bmp1.Height; h_index++)
                 {
                     // A pixel counts as set when its ARGB value is greater than opaque black, so
                     // pure black pixels give 0 bits and every other colour gives 1 bits. The first
                     // pixel read in a group ends up as the most significant bit.
                     if (bmp1.GetPixel(w_index, h_index).ToArgb() > argb)
-                        coverter_data = coverter_data * 2 + 1;
+                        converter_data = converter_data * 2 + 1;
                     else
-                        coverter_data = coverter_data * 2;
+                        converter_data = converter_data * 2;
                     h_pixel_count++;
                     if (h_pixel_count == 8)
                     {
                         // The stored byte is inverted, so drawn (black) text pixels become 1 bits
                         // in the pattern that is sent.
-                        n_data[new_data_length++] = (byte)(255 - coverter_data);
-                        coverter_data = 0;
+                        n_data[new_data_length++] = (byte)(255 - converter_data);
+                        converter_data = 0;
                         h_pixel_count = 0;
                     }
                 }
@@ -1216,16 +1216,15 @@ namespace printer_test
 		/// </summary>
 	    public void Print_Area_Set_in_Page_Mode(int Horizontal_starting, int Vertical_starting, int Horizontal_length,int Vertical_length)
 	    {
-		   // Despite the names, x holds each value's high byte and y its low byte. The command
-		   // sends them low byte first.
-		   int x              =   Horizontal_starting / 256;         //00 to FF
-		   int y              =   Horizontal_starting % 256;         //00 to FF
-		   int x2             =   Vertical_starting   / 256;         //00 to FF
-		   int y2             =   Vertical_starting   % 256;         //00 to FF
-		   int x3             =   Horizontal_length   / 256;         //00 to FF
-		   int y3             =   Horizontal_length   % 256;         //00 to FF
-		   int x4             =   Vertical_length     / 256;         //00 to FF
-		   int y4             =   Vertical_length     % 256;         //00 to FF 
+		   // The command sends each value low byte first.
+		   int higher         =   Horizontal_starting / 256;         //00 to FF
+		   int lower          =   Horizontal_starting % 256;         //00 to FF
+		   int higher2        =   Vertical_starting   / 256;         //00 to FF
+		   int lower2         =   Vertical_starting   % 256;         //00 to FF
+		   int higher3        =   Horizontal_length   / 256;         //00 to FF
+		   int lower3         =   Horizontal_length   % 256;         //00 to FF
+		   int higher4        =   Vertical_length     / 256;         //00 to FF
+		   int lower4         =   Vertical_length     % 256;         //00 to FF 
 
 		   int bytesWritten;
 
@@ -1233,14 +1232,14 @@ namespace printer_test
 			{
 			    if (device_reg_current != null)
 			    {                     
-                        write.Write(new byte[] {(byte)0x1b,(byte)0x57, Convert.ToByte(y),Convert.ToByte(x),Convert.ToByte(y2),Convert.ToByte(x2),Convert.ToByte(y3),Convert.ToByte(x3),Convert.ToByte(y4),Convert.ToByte(x4)},0, 10, 1000, out bytesWritten);
+                        write.Write(new byte[] {(byte)0x1b,(byte)0x57, Convert.ToByte(lower),Convert.ToByte(higher),Convert.ToByte(lower2),Convert.ToByte(higher2),Convert.ToByte(lower3),Convert.ToByte(higher3),Convert.ToByte(lower4),Convert.ToByte(higher4)},0, 10, 1000, out bytesWritten);
 			     }    
 			}
 			else
 			{
 			    if (serialPort1.IsOpen)	
 				{	
-					serialPort1.Write(new byte[] {(byte)0x1b,(byte)0x57, Convert.ToByte(y),Convert.ToByte(x),Convert.ToByte(y2),Convert.ToByte(x2),Convert.ToByte(y3),Convert.ToByte(x3),Convert.ToByte(y4),Convert.ToByte(x4)},0,10);
+					serialPort1.Write(new byte[] {(byte)0x1b,(byte)0x57, Convert.ToByte(lower),Convert.ToByte(higher),Convert.ToByte(lower2),Convert.ToByte(higher2),Convert.ToByte(lower3),Convert.ToByte(higher3),Convert.ToByte(lower4),Convert.ToByte(higher4)},0,10);
 				}
 			}
 		}
@@ -1350,12 +1349,12 @@ namespace printer_test
 		/// <summary>
 		/// Bit Image Mode Print
 		/// </summary>
-	    public void Bit_Image_Mode_Print(int x,int lenhth,byte [] data)
+	    public void Bit_Image_Mode_Print(int x,int length,byte [] data)
 	    {
 		    // The length is sent low byte first; the data array that follows is sent in full,
 		    // whatever its length.
-		    int lower                    = lenhth % 256;
-		    int higher                   = lenhth / 256;
+		    int lower                    = length % 256;
+		    int higher                   = length / 256;
 
 		    int bytesWritten;
 
@@ -1510,20 +1509,20 @@ namespace printer_test
             {
                new_data_length=w_index * d_height;
                int h_pixel_count =0;
-               int coverter_data=0;
+               int converter_data=0;
                 for (int h_index = 0; h_index < img2.Height;h_index++)
                 {
                     if (img2.GetPixel(w_index, h_index).ToArgb() > argb)
-                        coverter_data = coverter_data * 2 + 1;
+                        converter_data = converter_data * 2 + 1;
                      else
-                        coverter_data = coverter_data * 2;
+                        converter_data = converter_data * 2;
                     h_pixel_count++;
                     if (h_pixel_count == 8)
                     {
                         // Unlike the glyph path, bytes are stored here without inversion, so a set
                         // bit means a pixel lighter than opaque black.
-                        n_data[new_data_length++] = (byte)(coverter_data);
-                        coverter_data = 0;
+                        n_data[new_data_length++] = (byte)(converter_data);
+                        converter_data = 0;
                         h_pixel_count = 0;
                     }
                 }
@@ -1554,22 +1553,22 @@ namespace printer_test
                   x[i] = Convert.ToByte(255 - Convert.ToInt16(x[i]));
              // Width and height are read back as big-endian pairs from header bytes 0-1 and 2-3;
              // for example 1 and 64 give a width of 320.
-             int x1 = Convert.ToInt16(x[0]) * 256 + Convert.ToInt16(x[1]);
-              int x2 = Convert.ToInt16(x[2]) * 256 + Convert.ToInt16(x[3]);
+             int image_width = Convert.ToInt16(x[0]) * 256 + Convert.ToInt16(x[1]);
+              int image_height = Convert.ToInt16(x[2]) * 256 + Convert.ToInt16(x[3]);
               // The output holds one bit per pixel plus the five header bytes, so a 320 x 24 image
               // needs 320 * 24 / 8 + 5 = 965 bytes.
-              Byte[] NEW_X = new Byte[(x1 * x2) / 8 + 5];
+              Byte[] NEW_X = new Byte[(image_width * image_height) / 8 + 5];
               int new_x_index = 0;
               // Rows are copied from the end of the input backwards, one padded row per step: each
               // step moves back width/8 plus the padding count in byte 4. Because the loop starts
               // at 1 and stops before the height, one row is never copied.
-              for (int width = 1; width < x2; width++)
+              for (int row = 1; row < image_height; row++)
               {
-                  if (width < x2)
+                  if (row < image_height)
                   {
-                      for (int width_count = 0; width_count < x1 / 8; width_count++)
+                      for (int row_byte = 0; row_byte < image_width / 8; row_byte++)
                       {
-                          NEW_X[new_x_index] = x[x.Length - (x1 / 8 + Convert.ToInt16(x[4])) * width + width_count];
+                          NEW_X[new_x_index] = x[x.Length - (image_width / 8 + Convert.ToInt16(x[4])) * row + row_byte];
                           new_x_index++;
                       }
                   }
