@@ -2379,7 +2379,7 @@ namespace printer_test
             else
             { PrinterSettings.Status14 = "No"; }
 
-            if ((Convert.ToInt16(x[0])) == 16 && (Convert.ToInt16(x[1])) == 0 && (Convert.ToInt16(x[2])) == 0 && (Convert.ToInt16(x[3])) == 0)
+            if (x[0] == 16 && x[1] == 0 && x[2] == 0 && x[3] == 0)
             { do_end(); }
             else
             { do_refresh(); }
@@ -2432,12 +2432,12 @@ namespace printer_test
                                 if (PrinterController.Usb_or_serial)
                                 {
                                     if (PrinterController.Device_reg_current != null)
-                                        PrinterController.write.Write(new byte[1] { Convert.ToByte(Convert.ToInt16(0x20) + i) }, 0, 1, 1000, out count);
+                                        PrinterController.write.Write(new byte[1] { Convert.ToByte(0x20 + i) }, 0, 1, 1000, out count);
                                 }
                                 else
                                 {
                                     if (PrinterController.Serialport.IsOpen)
-                                        PrinterController.Serialport.Write(new byte[1] { Convert.ToByte(Convert.ToInt16(0x20) + i) }, 0, 1);
+                                        PrinterController.Serialport.Write(new byte[1] { Convert.ToByte(0x20 + i) }, 0, 1);
                                 }
                             }
                         }
@@ -2448,12 +2448,12 @@ namespace printer_test
                                 if (PrinterController.Usb_or_serial)
                                 {
                                     if (PrinterController.Device_reg_current != null)
-                                        PrinterController.write.Write(new byte[1] { Convert.ToByte(Convert.ToInt16(0x20) + i) }, 0, 1, 1000, out count);
+                                        PrinterController.write.Write(new byte[1] { Convert.ToByte(0x20 + i) }, 0, 1, 1000, out count);
                                 }
                                 else
                                 {
                                     if (PrinterController.Serialport.IsOpen)
-                                        PrinterController.Serialport.Write(new byte[1] { Convert.ToByte(Convert.ToInt16(0x20) + i) }, 0, 1);
+                                        PrinterController.Serialport.Write(new byte[1] { Convert.ToByte(0x20 + i) }, 0, 1);
                                 }
                             }
                         }

@@ -757,7 +757,7 @@ namespace printer_test
                         // of characters minus one; for example, three characters register codes 32
                         // to 34. More than 224 characters push the value above 255, and
                         // Convert.ToByte throws.
-                        command[4] = Convert.ToByte(Convert.ToInt16(32) + Convert.ToInt16((int)pattern[pattern.Count - 1] - 1));
+                        command[4] = Convert.ToByte(32 + (int)pattern[pattern.Count - 1] - 1);
                         write.Write(command,0,5, 1000, out bytesWritten);
                         // The final byte, which holds the appended character count, is left out so
                         // that only the glyph patterns are sent.
@@ -770,7 +770,7 @@ namespace printer_test
 				{
                     command = new byte[] { 0x1b,0x26,0x00,0x20,0x00};
                     command[2] = Convert.ToByte(fontsize);
-                    command[4] = Convert.ToByte(Convert.ToInt16(32) + Convert.ToInt16((int)pattern[pattern.Count - 1] - 1));
+                    command[4] = Convert.ToByte(32 + (int)pattern[pattern.Count - 1] - 1);
                     serialPort1.Write(command,0,5);
 				    serialPort1.Write(temp_byte,0,temp_byte.Length-1);
                    
@@ -1550,11 +1550,11 @@ namespace printer_test
               // Inverts every byte after the five-byte header, so set bits become clear and clear
               // bits become set before the rows are reordered.
               for (int i = 5; i < x.Length; i++)
-                  x[i] = Convert.ToByte(255 - Convert.ToInt16(x[i]));
+                  x[i] = Convert.ToByte(255 - x[i]);
              // Width and height are read back as big-endian pairs from header bytes 0-1 and 2-3;
              // for example 1 and 64 give a width of 320.
-             int image_width = Convert.ToInt16(x[0]) * 256 + Convert.ToInt16(x[1]);
-              int image_height = Convert.ToInt16(x[2]) * 256 + Convert.ToInt16(x[3]);
+             int image_width = x[0] * 256 + x[1];
+              int image_height = x[2] * 256 + x[3];
               // The output holds one bit per pixel plus the five header bytes, so a 320 x 24 image
               // needs 320 * 24 / 8 + 5 = 965 bytes.
               Byte[] NEW_X = new Byte[(image_width * image_height) / 8 + 5];
@@ -1568,7 +1568,7 @@ namespace printer_test
                   {
                       for (int row_byte = 0; row_byte < image_width / 8; row_byte++)
                       {
-                          NEW_X[new_x_index] = x[x.Length - (image_width / 8 + Convert.ToInt16(x[4])) * row + row_byte];
+                          NEW_X[new_x_index] = x[x.Length - (image_width / 8 + x[4]) * row + row_byte];
                           new_x_index++;
                       }
                   }
@@ -1596,8 +1596,8 @@ namespace printer_test
           temp_byte =BmpToBytes_MemStream_new( x);
               // Width and height are read back from the trailing header and divided by 8. Widths
               // that are not a multiple of 8 are rounded down here.
-              int image_width = (Convert.ToInt16(temp_byte[temp_byte.Length-5]) * 256 + Convert.ToInt16(temp_byte[temp_byte.Length-4]))/8;
-              int image_height = (Convert.ToInt16(temp_byte[temp_byte.Length - 3]) * 256 + Convert.ToInt16(temp_byte[temp_byte.Length-2])) / 8;
+              int image_width = (temp_byte[temp_byte.Length-5] * 256 + temp_byte[temp_byte.Length-4])/8;
+              int image_height = (temp_byte[temp_byte.Length - 3] * 256 + temp_byte[temp_byte.Length-2]) / 8;
 		       
 			if (usb_or_serial == true)
 			{
@@ -1721,8 +1721,8 @@ namespace printer_test
           byte[] temp_byte = BmpToBytes_MemStream_new(x);
 
           Bit_Image_Scan_Method_Selection(0);
-          int image_width = (Convert.ToInt16(temp_byte[temp_byte.Length - 5]) * 256 + Convert.ToInt16(temp_byte[temp_byte.Length - 4])) / 8;
-          int image_height = (Convert.ToInt16(temp_byte[temp_byte.Length - 3]) * 256 + Convert.ToInt16(temp_byte[temp_byte.Length - 2])) / 8;
+          int image_width = (temp_byte[temp_byte.Length - 5] * 256 + temp_byte[temp_byte.Length - 4]) / 8;
+          int image_height = (temp_byte[temp_byte.Length - 3] * 256 + temp_byte[temp_byte.Length - 2]) / 8;
 
           // Sizes are split into low and high bytes, and the command sends the low byte before the
           // high byte for both width and height.
@@ -1763,8 +1763,8 @@ namespace printer_test
           byte[] temp_byte1 = BmpToBytes_MemStream_new(x);
           // The scan-method command is sent again before the second image is converted.
           Bit_Image_Scan_Method_Selection(0);
-          int image_width1 = (Convert.ToInt16(temp_byte1[temp_byte1.Length - 5]) * 256 + Convert.ToInt16(temp_byte1[temp_byte1.Length - 4])) / 8;
-          int image_height1 = (Convert.ToInt16(temp_byte1[temp_byte1.Length - 3]) * 256 + Convert.ToInt16(temp_byte1[temp_byte1.Length - 2])) / 8;
+          int image_width1 = (temp_byte1[temp_byte1.Length - 5] * 256 + temp_byte1[temp_byte1.Length - 4]) / 8;
+          int image_height1 = (temp_byte1[temp_byte1.Length - 3] * 256 + temp_byte1[temp_byte1.Length - 2]) / 8;
           int k1 = image_width1 / 256;
           int x1 = image_width1 % 256;
           int k2 = image_height1 / 256;
@@ -1773,8 +1773,8 @@ namespace printer_test
 
           byte[] temp_byte = BmpToBytes_MemStream_new(z);
           Bit_Image_Scan_Method_Selection(0);
-          int image_width = (Convert.ToInt16(temp_byte[temp_byte.Length - 5]) * 256 + Convert.ToInt16(temp_byte[temp_byte.Length - 4])) / 8;
-          int image_height = (Convert.ToInt16(temp_byte[temp_byte.Length - 3]) * 256 + Convert.ToInt16(temp_byte[temp_byte.Length - 2])) / 8;
+          int image_width = (temp_byte[temp_byte.Length - 5] * 256 + temp_byte[temp_byte.Length - 4]) / 8;
+          int image_height = (temp_byte[temp_byte.Length - 3] * 256 + temp_byte[temp_byte.Length - 2]) / 8;
 
           int k3 = image_width / 256;
           int x3 = image_width % 256;
