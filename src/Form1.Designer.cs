@@ -2304,77 +2304,77 @@ namespace printer_test
             byte dec1 = Convert.ToByte(x[1]);
             byte dec2 = Convert.ToByte(x[2]);
             byte dec3 = Convert.ToByte(x[3]);
-            byte show_char0 = (0x01);
-            byte show_char1 = (0x02);
-            byte show_char2 = (0x04);
-            byte show_char3 = (0x08);
-            byte show_char5 = (0x20);
-            byte show_char6 = (0x40);
-            if ((dec0 & show_char1) == show_char1)
+            byte bit0 = (0x01);
+            byte bit1 = (0x02);
+            byte bit2 = (0x04);
+            byte bit3 = (0x08);
+            byte bit5 = (0x20);
+            byte bit6 = (0x40);
+            if ((dec0 & bit1) == bit1)
             { PrinterSettings.Status1 = "Work"; }
             else
             { PrinterSettings.Status1 = "Stop"; }
 
-            if ((dec0 & show_char2) == show_char2)
+            if ((dec0 & bit2) == bit2)
             { PrinterSettings.Status2 = "High"; }
             else
             { PrinterSettings.Status2 = "Low"; }
 
-            if ((dec0 & show_char5) == show_char5)
+            if ((dec0 & bit5) == bit5)
             { PrinterSettings.Status3 = "Opened"; }
             else
             { PrinterSettings.Status3 = "Close"; }
 
-            if ((dec0 & show_char6) == show_char6)
+            if ((dec0 & bit6) == bit6)
             { PrinterSettings.Status4 = "On"; }
             else
             { PrinterSettings.Status4 = "Off"; }
 
-            if ((dec1 & show_char2) == show_char2)
+            if ((dec1 & bit2) == bit2)
             { PrinterSettings.Status5 = "Yes"; }
             else
             { PrinterSettings.Status5 = "No"; }
 
-            if ((dec1 & show_char3) == show_char3)
+            if ((dec1 & bit3) == bit3)
             { PrinterSettings.Status6 = "Yes"; }
             else
             { PrinterSettings.Status6 = "No"; }
 
-            if ((dec1 & show_char5) == show_char5)
+            if ((dec1 & bit5) == bit5)
             { PrinterSettings.Status7 = "Yes"; }
             else
             { PrinterSettings.Status7 = "No"; }
 
-            if ((dec1 & show_char6) == show_char6)
+            if ((dec1 & bit6) == bit6)
             { PrinterSettings.Status8 = "Yes"; }
             else
             { PrinterSettings.Status8 = "No"; }
 
-            if ((dec2 & show_char0) == show_char0)
+            if ((dec2 & bit0) == bit0)
             { PrinterSettings.Status9 = "No pa"; }
             else
             { PrinterSettings.Status9 = "Yes pa"; }
 
-            if ((dec2 & show_char2) == show_char2)
+            if ((dec2 & bit2) == bit2)
             { PrinterSettings.Status10 = "No pa"; }
             else
             { PrinterSettings.Status10 = "Yes pa"; }
-            if ((dec2 & show_char6) == show_char6)
+            if ((dec2 & bit6) == bit6)
             { PrinterSettings.Status11 = "Yes"; }
             else
             { PrinterSettings.Status11 = "No"; }
 
-            if ((dec3 & show_char0) == show_char0)
+            if ((dec3 & bit0) == bit0)
             { PrinterSettings.Status12 = "Yes pa"; }
             else
             { PrinterSettings.Status12 = "No pa"; }
 
-            if ((dec3 & show_char2) == show_char2)
+            if ((dec3 & bit2) == bit2)
             { PrinterSettings.Status13 = "Yes"; }
             else
             { PrinterSettings.Status13 = "No"; }
 
-            if ((dec3 & show_char5) == show_char5)
+            if ((dec3 & bit5) == bit5)
             { PrinterSettings.Status14 = "Yes"; }
             else
             { PrinterSettings.Status14 = "No"; }
